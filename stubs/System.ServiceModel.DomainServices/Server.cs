@@ -1,7 +1,5 @@
 // Stand-in for the server part of WCF RIA Services (System.ServiceModel.DomainServices.Server),
 // written from this project's callers: only what WallyDomainService uses.
-using System;
-
 namespace System.ServiceModel.DomainServices.Server
 {
     // A service whose public methods DomainServiceHttpModule serves as operations.
