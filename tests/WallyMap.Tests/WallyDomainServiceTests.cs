@@ -40,6 +40,21 @@ namespace WallyMap.Tests
         }
 
         [Fact]
+        public void SaveWallyLocationKeepsEverySaveMadeAtTheSameTime()
+        {
+            Save("k0", "Sol", 40.4169, -3.7035);
+            var keys = Enumerable.Range(1, 20).Select(i => "k" + i).ToArray();
+            Parallel.ForEach(keys, new ParallelOptions { MaxDegreeOfParallelism = keys.Length }, key =>
+            {
+                var other = new WallyDomainServicesoapClient(new BasicHttpBinding(), site.Address);
+                Call<AsyncCompletedEventArgs>(handler => other.SaveWallyLocationCompleted += handler,
+                    () => other.SaveWallyLocationAsync(key, "Sol", 40.4169, -3.7035));
+                other.Abort();
+            });
+            Assert.Equal(keys.Length + 1, SavedWallys().Length);
+        }
+
+        [Fact]
         public void GetFindWallyAnswersNoneWithoutAFileThenEverySavedWally()
         {
             Assert.Empty(Find().RootResults);
