@@ -47,8 +47,7 @@ namespace WallyMap.Tests
             Parallel.ForEach(keys, new ParallelOptions { MaxDegreeOfParallelism = keys.Length }, key =>
             {
                 var other = new WallyDomainServicesoapClient(new BasicHttpBinding(), site.Address);
-                Call<AsyncCompletedEventArgs>(handler => other.SaveWallyLocationCompleted += handler,
-                    () => other.SaveWallyLocationAsync(key, "Sol", 40.4169, -3.7035));
+                Save(other, key, "Sol", 40.4169, -3.7035);
                 other.Abort();
             });
             Assert.Equal(keys.Length + 1, SavedWallys().Length);
@@ -78,8 +77,13 @@ namespace WallyMap.Tests
 
         private void Save(string key, string name, double lat, double lon)
         {
-            Call<AsyncCompletedEventArgs>(handler => client.SaveWallyLocationCompleted += handler,
-                () => client.SaveWallyLocationAsync(key, name, lat, lon));
+            Save(client, key, name, lat, lon);
+        }
+
+        private static void Save(WallyDomainServicesoapClient by, string key, string name, double lat, double lon)
+        {
+            Call<AsyncCompletedEventArgs>(handler => by.SaveWallyLocationCompleted += handler,
+                () => by.SaveWallyLocationAsync(key, name, lat, lon));
         }
 
         private QueryResultOfWallys Find()
