@@ -23,7 +23,7 @@ namespace WallyMap.Tests
             {
                 root = Path.GetDirectoryName(root);
             }
-            WallyFile = Path.Combine(root, "002_WallyMapWebSite", "src", "LocationFiles", "wally.xml");
+            WallyFile = Path.Combine(root, "WallyMapWebSite", "LocationFiles", "wally.xml");
 
             TcpListener[] listeners = { new TcpListener(IPAddress.Loopback, 0), new TcpListener(IPAddress.Loopback, 0) };
             Array.ForEach(listeners, listener => listener.Start());
