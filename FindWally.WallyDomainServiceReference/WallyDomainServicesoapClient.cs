@@ -1,7 +1,6 @@
 namespace FindWally.WallyDomainServiceReference {
     using System;
     using System.ServiceModel;
-    using FindWally.WallyDomainServiceReference;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
