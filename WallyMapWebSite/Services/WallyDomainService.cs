@@ -25,15 +25,14 @@ namespace WallyMapWebSite.Services
             {
                 XDocument xDoc;
                 lock (wallyFileLock) xDoc = XDocument.Load(sFilePath);
-                var Wallys = from wallysXML in xDoc.Root.Elements("WALLY")
-                             select new WallyMapWebSite.POCOModel.Wallys
+                wallysReturn = from wallysXML in xDoc.Root.Elements("WALLY")
+                             select new Wallys
                               {
                                   Key = (string)wallysXML.Attribute("Key"),
                                   Name = (string)wallysXML.Attribute("Name"),
                                   Latitude = (double)wallysXML.Attribute("Lat"),
                                   Longitude = (double)wallysXML.Attribute("Lon")
                               };
-                wallysReturn = Wallys;
             }
             return wallysReturn;
         }
@@ -49,17 +48,17 @@ namespace WallyMapWebSite.Services
                 {
                     doc.Load(sPath);
                     //Create node
-                    XmlNode challengers = doc.SelectSingleNode("WALLYS");
-                    XmlNode nodoDesafiar = doc.CreateNode(XmlNodeType.Element, "WALLY", null);
+                    XmlNode root = doc.SelectSingleNode("WALLYS");
+                    XmlNode wallyNode = doc.CreateNode(XmlNodeType.Element, "WALLY", null);
                     XmlAttribute atributoKEY = doc.CreateAttribute("Key"); atributoKEY.Value = key;
-                    XmlAttribute atributoGRUPO = doc.CreateAttribute("Name"); atributoGRUPO.Value = name;
+                    XmlAttribute atributoNAME = doc.CreateAttribute("Name"); atributoNAME.Value = name;
                     XmlAttribute atributoLAT = doc.CreateAttribute("Lat"); atributoLAT.Value = lat.ToString().Replace(",", ".");
                     XmlAttribute atributoLON = doc.CreateAttribute("Lon"); atributoLON.Value = lon.ToString().Replace(",", ".");
-                    nodoDesafiar.Attributes.Append(atributoKEY);
-                    nodoDesafiar.Attributes.Append(atributoGRUPO);
-                    nodoDesafiar.Attributes.Append(atributoLAT);
-                    nodoDesafiar.Attributes.Append(atributoLON);
-                    challengers.AppendChild(nodoDesafiar);
+                    wallyNode.Attributes.Append(atributoKEY);
+                    wallyNode.Attributes.Append(atributoNAME);
+                    wallyNode.Attributes.Append(atributoLAT);
+                    wallyNode.Attributes.Append(atributoLON);
+                    root.AppendChild(wallyNode);
                 }
                 else
                 {
@@ -70,13 +69,13 @@ namespace WallyMapWebSite.Services
                     root = doc.CreateElement("WALLYS");
                     doc.InsertBefore(xmldecl, doc.DocumentElement);
                     doc.AppendChild(root);
-                    XmlElement node1;
-                    node1 = doc.CreateElement("WALLY");
-                    node1.SetAttribute("Key", key);
-                    node1.SetAttribute("Name", name);
-                    node1.SetAttribute("Lat", lat.ToString().Replace(",", "."));
-                    node1.SetAttribute("Lon", lon.ToString().Replace(",", "."));
-                    doc.DocumentElement.PrependChild(node1);
+                    XmlElement wallyNode;
+                    wallyNode = doc.CreateElement("WALLY");
+                    wallyNode.SetAttribute("Key", key);
+                    wallyNode.SetAttribute("Name", name);
+                    wallyNode.SetAttribute("Lat", lat.ToString().Replace(",", "."));
+                    wallyNode.SetAttribute("Lon", lon.ToString().Replace(",", "."));
+                    doc.DocumentElement.PrependChild(wallyNode);
                 }
                 doc.Save(sPath);
             }
